@@ -1,0 +1,9 @@
+using System;
+
+namespace IxvaNo.Classes {
+  public static class Utils {
+    public static Version GetCurrentVersion() {
+      return typeof(Utils).Assembly.GetName().Version;
+    }
+  }
+}
