@@ -37,7 +37,7 @@ namespace IxvaNo {
       this.ShowChildWindow(new GetHelpWindow());
     }
 
-    private void HelpAdmin_Click(object sender, System.Windows.RoutedEventArgs e) {
+    private void HelpAdmin_Click(object sender, RoutedEventArgs e) {
       this.ShowChildWindow(new HelpAdminWindow());
     }
   }
